@@ -354,6 +354,7 @@ namespace ARPCheck
                 lb_Tips.Text = "温馨提示：未能成功设置ARP环境，请您联系支持人员，电话：55501234。";
                 lb_Browser.Visible = false;
                 link_FAQ.Location = lb_Browser.Location;
+                link_FAQ.Visible = true;
             }
         }
 

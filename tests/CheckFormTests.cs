@@ -115,7 +115,7 @@ namespace ARPCheck.Tests
         }
 
         [Fact]
-        public void MissingGongwenFileFailsTheControlRow()
+        public void MissingGongwenFileFailsTheControlRowUntilRecheckFindsIt()
         {
             string file = Path.Combine(Gongwen, "StampPubCom.dll");
             File.Move(file, file + ".away");
@@ -128,11 +128,18 @@ namespace ARPCheck.Tests
                     Assert.True(link.Visible);
                     Assert.Contains(Application.StartupPath + "\\gongwen\\StampPubCom.dll", Field<ToolTip>(form, "toolTipGongwen").GetToolTip(link));
                     Assert.Equal(Failure, Field<Label>(form, "lb_Tips").Text);
+                    Assert.True(Field<LinkLabel>(form, "link_FAQ").Visible);
+
+                    File.Move(file + ".away", file);
+                    Field<Button>(form, "btCheck").PerformClick();
+                    Assert.Equal("设置成功", Field<Label>(form, "lb_OfficeCtrl").Text);
+                    Assert.Equal(Success, Field<Label>(form, "lb_Tips").Text);
                 }
             }
             finally
             {
-                File.Move(file + ".away", file);
+                if (!File.Exists(file))
+                    File.Move(file + ".away", file);
             }
         }
 
@@ -148,6 +155,68 @@ namespace ARPCheck.Tests
             {
                 var written = new[] { "172.31.222.23" }.Concat(Ips());
                 Assert.Equal(written, CompatibilityViewList(second));
+            }
+        }
+
+        [Fact]
+        public void CloseButtonAndWindowCloseHideToTheTray()
+        {
+            using (var form = ShowChecked())
+            {
+                Field<Button>(form, "btnClose").PerformClick();
+                Assert.False(form.Visible);
+
+                form.Show();
+                form.Close();
+                Application.DoEvents();
+                Assert.False(form.Visible);
+                Assert.False(form.IsDisposed);
+            }
+        }
+
+        [Fact]
+        public void TrayIconDoubleClickTogglesTheWindow()
+        {
+            using (var form = ShowChecked())
+            {
+                var trayIcon = Field<NotifyIcon>(form, "mainNotifyIcon");
+                var onMouseDoubleClick = typeof(NotifyIcon).GetMethod("OnMouseDoubleClick", BindingFlags.Instance | BindingFlags.NonPublic);
+                var doubleClick = new object[] { new MouseEventArgs(MouseButtons.Left, 2, 0, 0, 0) };
+
+                onMouseDoubleClick.Invoke(trayIcon, doubleClick);
+                Assert.False(form.Visible);
+                onMouseDoubleClick.Invoke(trayIcon, doubleClick);
+                Assert.True(form.Visible);
+                Assert.Equal(FormWindowState.Normal, form.WindowState);
+            }
+        }
+
+        [Fact]
+        public void StartAtBootWritesAndRemovesTheRunEntry()
+        {
+            using (var form = ShowChecked())
+            using (var run = Registry.LocalMachine.OpenSubKey(@"SOFTWARE\Microsoft\Windows\CurrentVersion\Run"))
+            {
+                var startAtBoot = Field<CheckBox>(form, "chkBoxIsStart");
+                startAtBoot.Checked = true;
+                Assert.Contains(Application.ExecutablePath, run.GetValueNames().Select(name => run.GetValue(name)));
+                startAtBoot.Checked = false;
+                Assert.DoesNotContain(Application.ExecutablePath, run.GetValueNames().Select(name => run.GetValue(name)));
+            }
+        }
+
+        [Fact]
+        public void CheckIWebFindsARegisteredHandWriteCtrl()
+        {
+            using (var form = new CheckForm())
+            {
+                Assert.False(form.CheckIWeb());
+                foreach (var root in new[] { Registry.CurrentUser, Registry.LocalMachine })
+                {
+                    root.CreateSubKey(@"Software\Classes\iWebOffice2009.HandWriteCtrl").Close();
+                    Assert.True(form.CheckIWeb());
+                    root.DeleteSubKey(@"Software\Classes\iWebOffice2009.HandWriteCtrl");
+                }
             }
         }
     }
