@@ -429,7 +429,7 @@ namespace ARPCheck
             {
                 System.Console.WriteLine("Exception Occurred :{0},{1}",
                           ex.Message, ex.StackTrace.ToString());
-
+                return "NO";
             }
             return "OK";
         }
@@ -676,24 +676,32 @@ namespace ARPCheck
                 }
                 if (regkey != null)
                 {
-                    RegistryKey regkey1 = regkey.CreateSubKey(name);
+                    //Ranges只匹配IP地址，主机名记在Domains\域名\主机下，如sso.portal.example记在Domains\portal.example\sso
+                    String host = url.IndexOf(":") > -1 ? url.Substring(url.IndexOf(":") + 3) : url;
+                    bool isDomain = host.Any(Char.IsLetter);
+                    int dot = host.LastIndexOf('.', Math.Max(host.LastIndexOf('.') - 1, 0));
+                    String domainKey = dot < 0 ? host : host.Substring(dot + 1) + "\\" + host.Substring(0, dot);
+                    RegistryKey regkey1 = isDomain ? current.CreateSubKey(@"SOFTWARE\MICROSOFT\WINDOWS\CURRENTVERSION\INTERNET SETTINGS\ZONEMAP\DOMAINS\" + domainKey) : regkey.CreateSubKey(name);
                     if (url != null && url.IndexOf(":") > -1)
                     {
                         String strTempUrl = url.Substring(url.IndexOf(":") + 3);
                         if (url != null && url.IndexOf("https") > -1)
                         {
-                            regkey1.SetValue(":Range", strTempUrl, RegistryValueKind.String);
+                            if (!isDomain)
+                                regkey1.SetValue(":Range", strTempUrl, RegistryValueKind.String);
                             regkey1.SetValue("https", 2, RegistryValueKind.DWord);
                         }
                         else
                         {
-                            regkey1.SetValue(":Range", strTempUrl, RegistryValueKind.String);
+                            if (!isDomain)
+                                regkey1.SetValue(":Range", strTempUrl, RegistryValueKind.String);
                             regkey1.SetValue("http", 2, RegistryValueKind.DWord);
                         }
                     }
                     else
                     {
-                        regkey1.SetValue(":Range", url, RegistryValueKind.String);
+                        if (!isDomain)
+                            regkey1.SetValue(":Range", url, RegistryValueKind.String);
                         regkey1.SetValue("http", 2, RegistryValueKind.DWord);
                     }
                     current.Close();
@@ -932,8 +940,9 @@ namespace ARPCheck
                 regbinary = Combine(regbinary, delim_a);
                 regbinary = Combine(regbinary, BitConverter.GetBytes(count));
                 regbinary = Combine(regbinary, domainbytes);
-                RegistryKey regkey = Registry.CurrentUser.OpenSubKey(CLEARABLE_LIST_DATA, true);//向注册表中添加兼容性视图
+                RegistryKey regkey = Registry.CurrentUser.CreateSubKey(CLEARABLE_LIST_DATA);//向注册表中添加兼容性视图，没有则创建
                 regkey.SetValue(USERFILTER, regbinary, RegistryValueKind.Binary);
+                regkey.Close();
                 return true;
             }
             catch (Exception ee)
@@ -1065,6 +1074,7 @@ namespace ARPCheck
                      b = AddNewSiteToCompatibilityViewList(ip);
                      if (!b)
                      {
+                         isOk = false;
                          strInfo = strInfo + ip + "\n";
                      }
                     

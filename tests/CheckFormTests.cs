@@ -24,6 +24,9 @@ namespace ARPCheck.Tests
         static CheckForm ShowChecked()
         {
             var form = new CheckForm();
+            var closeBoxes = new Timer { Interval = 1000, Enabled = true };
+            closeBoxes.Tick += (sender, e) => Application.OpenForms.Cast<Form>().Where(box => box.Modal).ToList().ForEach(box => box.Close());
+            form.Disposed += (sender, e) => closeBoxes.Dispose();
             form.Show();
             Application.DoEvents();
             return form;
@@ -64,13 +67,13 @@ namespace ARPCheck.Tests
                 foreach (var row in new[] { "lb_OfficeCtrl", "lb_BrowserSettings", "lb_FontSetting" })
                     Assert.Equal("设置成功", Field<Label>(form, row).Text);
 
-                var ranges = new[]
-                {
-                    "ARP01", "sso.portal.example", "ARP02", "172.31.*.*", "ARP03", "vpn.portal.example",
-                    "ARP04", "*.office.example", "ARP1", "172.31.222.23", "ARP2", "172.31.222.22",
-                };
+                var ranges = new[] { "ARP02", "172.31.*.*", "ARP1", "172.31.222.23", "ARP2", "172.31.222.22" };
                 for (int i = 0; i < ranges.Length; i += 2)
                     Assert.Equal(ranges[i + 1], Registry.GetValue(@"HKEY_CURRENT_USER\" + InternetSettings + @"\ZoneMap\Ranges\" + ranges[i], ":Range", null));
+                var domains = new[] { @"portal.example\sso", "https", @"portal.example\vpn", "https", @"office.example\*", "http" };
+                for (int i = 0; i < domains.Length; i += 2)
+                    Assert.Equal(2, Registry.GetValue(@"HKEY_CURRENT_USER\" + InternetSettings + @"\ZoneMap\Domains\" + domains[i], domains[i + 1], null));
+                Assert.Null(Registry.CurrentUser.OpenSubKey(InternetSettings + @"\ZoneMap\Ranges\ARP01"));
                 using (var zone = Registry.CurrentUser.OpenSubKey(InternetSettings + @"\Zones\2"))
                 {
                     foreach (var name in new[] { "2201", "1405", "1201", "1004", "1001", "1200", "120B", "1209", "1208" })
@@ -146,10 +149,7 @@ namespace ARPCheck.Tests
         [Fact]
         public void CompatibilityViewListKeepsItsSitesOnceEach()
         {
-            using (var key = Registry.CurrentUser.OpenSubKey(ClearableListData, true))
-            {
-                key.DeleteValue("UserFilter", false);
-            }
+            Registry.CurrentUser.DeleteSubKeyTree(ClearableListData, false);
             using (var first = ShowChecked())
             using (var second = ShowChecked())
             {
