@@ -145,9 +145,9 @@ namespace ARPCheck
 
                 //1.1获取系统位数
                 OSBit = GetOSBit();
-                lb_OS.Text = GetOperationSystem().ToString() + " " + OSBit + "位";
+                lb_OS.Text = GetOperationSystem() + " " + OSBit + "位";
                 string OS_UAC = "YES";
-                string OS = GetOperationSystem().ToString().ToLower();
+                string OS = GetOperationSystem().ToLower();
                 if (OSBit == 32 && OS.IndexOf("windows 7") > -1)
                 {
                     OS_UAC = CloseUACWin7_64();
@@ -428,7 +428,7 @@ namespace ARPCheck
             catch (Exception ex)
             {
                 System.Console.WriteLine("Exception Occurred :{0},{1}",
-                          ex.Message, ex.StackTrace.ToString());
+                          ex.Message, ex.StackTrace);
                 return "NO";
             }
             return "OK";
@@ -836,7 +836,7 @@ namespace ARPCheck
             p.StandardInput.WriteLine(regsvr2009 + "&exit");
 
             //获取cmd窗口的输出信息
-            string output = p.StandardOutput.ReadToEnd();
+            p.StandardOutput.ReadToEnd();
 
             p.WaitForExit();//等待程序执行完退出进程
 
@@ -930,7 +930,7 @@ namespace ARPCheck
 
                 foreach (string s in domains)
                 {
-                    domainEntry = GetDomainEntry(s.ToString());
+                    domainEntry = GetDomainEntry(s);
                     domainbytes = Combine(domainbytes, domainEntry);
                 }
 
@@ -1053,7 +1053,7 @@ namespace ARPCheck
             StreamReader sr = new StreamReader(path);
             while ((str = sr.ReadLine()) != null)
             {
-                ip_list.Add(@str);
+                ip_list.Add(str);
             }
             sr.Close();
             return ip_list;
