@@ -238,16 +238,16 @@ namespace ARPCheck
                 {
                     pan_Icon2.BackgroundImage = Resource.NO;
                     pan_Icon2.Tag = "NO";
-                    label5.Text = "不支持以上浏览器，建议您使用Internet Explorer 32位浏览器。";
-                    label5.Visible = true;
+                    lb_BrowserTip.Text = "不支持以上浏览器，建议您使用Internet Explorer 32位浏览器。";
+                    lb_BrowserTip.Visible = true;
                 }
                 else
                 {
                     pan_Icon2.BackgroundImage = Resource.OK;
                     pan_Icon2.Tag = "OK";
-                    label5.Text = "支持以上浏览器，请放心使用。";
-                    label5.Visible = true;
-                    label5.ForeColor = System.Drawing.Color.Green;
+                    lb_BrowserTip.Text = "支持以上浏览器，请放心使用。";
+                    lb_BrowserTip.Visible = true;
+                    lb_BrowserTip.ForeColor = System.Drawing.Color.Green;
                 }
 
             }
@@ -294,8 +294,8 @@ namespace ARPCheck
                 string web_url = "http://*.office.example";
                 ARPPlugins_Static_Class._ARPServer_Pro = "172.31.222.23:9070";
                 string arpServer = ARPPlugins_Static_Class._ARPServer_Pro.Substring(0, ARPPlugins_Static_Class._ARPServer_Pro.IndexOf(':'));
-                int length = arpServer.LastIndexOf('.');
-                string ip_url = arpServer.Substring(0, length + 1) + "22";
+                int lastDot = arpServer.LastIndexOf('.');
+                string ip_url = arpServer.Substring(0, lastDot + 1) + "22";
                 bool istrue = AddTrustedSite(sso_url, "ARP01") && AddTrustedSite(lan_url, "ARP02") && AddTrustedSite(vpn_url, "ARP03") && AddTrustedSite(web_url, "ARP04") && AddTrustedSite(arpServer, "ARP1") && AddTrustedSite(ip_url, "ARP2") && SetActiveX() && AddNewSiteToCompatibilityViewList(arpServer) && addIpsToCompatibilityViewFromFile();
                 if (istrue)
                 {
@@ -441,14 +441,14 @@ namespace ARPCheck
         /// <param name="FontName">字体名称</param>
         public bool installFont(string FontFileName, string FontName)
         {
-            string exeFolder = Application.StartupPath + "\\gongwen\\" + FontFileName;
+            string fontSourcePath = Application.StartupPath + "\\gongwen\\" + FontFileName;
             string str = "";
             string systemFolder = System.Environment.GetEnvironmentVariable("WINDIR") + "\\Fonts";
             string fileTargetPath = systemFolder + "\\方正小标宋简体.ttf";
 
-            if (!System.IO.File.Exists(exeFolder))
+            if (!System.IO.File.Exists(fontSourcePath))
             {
-                str = "[ " + FontName + " ]字体安装失败！原因：" + exeFolder + " 不存在！";
+                str = "[ " + FontName + " ]字体安装失败！原因：" + fontSourcePath + " 不存在！";
                 lklbFont.Visible = true;
                 toolTipFont.SetToolTip(lklbFont, str);
                 return false;
@@ -458,7 +458,7 @@ namespace ARPCheck
                 ///安装字体到系统字体库并向系统写入字体信息
                 if (!System.IO.File.Exists(fileTargetPath))
                 {
-                    System.IO.File.Copy(exeFolder, fileTargetPath, true);
+                    System.IO.File.Copy(fontSourcePath, fileTargetPath, true);
                     AddFontResource(fileTargetPath);
 
                     WriteProfileString("fonts", FontName + "(TrueType)", FontFileName);
@@ -472,7 +472,7 @@ namespace ARPCheck
                         fileInfo.Attributes = FileAttributes.Normal;
                     }
                     System.IO.File.Delete(fileTargetPath);
-                    System.IO.File.Copy(exeFolder, fileTargetPath, true);
+                    System.IO.File.Copy(fontSourcePath, fileTargetPath, true);
                     AddFontResource(fileTargetPath);
 
                     WriteProfileString("fonts", FontName + "(TrueType)", FontFileName);
@@ -517,12 +517,12 @@ namespace ARPCheck
         public string GetOperationSystem()
         {
             OperatingSystem osType = Environment.OSVersion;
-            int a = osType.Version.Major;
-            int b = osType.Version.Minor;
-            switch (a)
+            int major = osType.Version.Major;
+            int minor = osType.Version.Minor;
+            switch (major)
             {
                 case 5:
-                    switch (b)
+                    switch (minor)
                     {
                         case 0: return "Windows 2000";
                         case 1: return "Windows XP";
@@ -530,7 +530,7 @@ namespace ARPCheck
                         default: return "其他";
                     }
                 case 6:
-                    switch (b)
+                    switch (minor)
                     {
                         case 0: return "Windows Vista";
                         case 1: return "Windows 7";
@@ -539,7 +539,7 @@ namespace ARPCheck
                         default: return "其他";
                     }
                 case 10:
-                    switch (b)
+                    switch (minor)
                     {
                         case 0: return "Windows 10";
                         default: return "其他";
@@ -1017,7 +1017,7 @@ namespace ARPCheck
             }
         }
 
-        private void linkLabel1_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
+        private void link_Download_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
         {
             if (e.Button == MouseButtons.Left)
             {
@@ -1104,7 +1104,7 @@ namespace ARPCheck
             }
         }
 
-        private void MainWindow_FormClosing(object sender, FormClosingEventArgs e)
+        private void CheckForm_FormClosing(object sender, FormClosingEventArgs e)
         {
             if (e.CloseReason == CloseReason.UserClosing)
             {
@@ -1181,7 +1181,7 @@ namespace ARPCheck
             }
         }
 
-        private void checkBox1_CheckedChanged(object sender, EventArgs e)
+        private void chkBoxIsStart_CheckedChanged(object sender, EventArgs e)
         {
             if (chkBoxIsStart.Checked)//开机启动
             {
@@ -1221,13 +1221,13 @@ namespace ARPCheck
             this.label3 = new System.Windows.Forms.Label();
             this.label7 = new System.Windows.Forms.Label();
             this.label4 = new System.Windows.Forms.Label();
-            this.label5 = new System.Windows.Forms.Label();
+            this.lb_BrowserTip = new System.Windows.Forms.Label();
             this.lb_Browser = new System.Windows.Forms.Label();
             this.lb_OfficeCtrl = new System.Windows.Forms.Label();
             this.lb_FontSetting = new System.Windows.Forms.Label();
             this.lb_BrowserSettings = new System.Windows.Forms.Label();
             this.label8 = new System.Windows.Forms.Label();
-            this.linkLabel1 = new System.Windows.Forms.LinkLabel();
+            this.link_Download = new System.Windows.Forms.LinkLabel();
             this.lb_Tips = new System.Windows.Forms.Label();
             this.link_FAQ = new System.Windows.Forms.LinkLabel();
             this.lklbGongwen = new System.Windows.Forms.LinkLabel();
@@ -1336,17 +1336,17 @@ namespace ARPCheck
             this.label4.TabIndex = 18;
             this.label4.Text = "浏览器相关设置：";
             // 
-            // label5
+            // lb_BrowserTip
             // 
-            this.label5.AutoSize = true;
-            this.label5.BackColor = System.Drawing.Color.Transparent;
-            this.label5.Font = new System.Drawing.Font("微软雅黑", 9F);
-            this.label5.ForeColor = System.Drawing.Color.Red;
-            this.label5.Location = new System.Drawing.Point(93, 61);
-            this.label5.Name = "label5";
-            this.label5.Size = new System.Drawing.Size(376, 17);
-            this.label5.TabIndex = 19;
-            this.label5.Text = "为能更好体验使用效果，建议您使用Internet Explorer 32位浏览器。";
+            this.lb_BrowserTip.AutoSize = true;
+            this.lb_BrowserTip.BackColor = System.Drawing.Color.Transparent;
+            this.lb_BrowserTip.Font = new System.Drawing.Font("微软雅黑", 9F);
+            this.lb_BrowserTip.ForeColor = System.Drawing.Color.Red;
+            this.lb_BrowserTip.Location = new System.Drawing.Point(93, 61);
+            this.lb_BrowserTip.Name = "lb_BrowserTip";
+            this.lb_BrowserTip.Size = new System.Drawing.Size(376, 17);
+            this.lb_BrowserTip.TabIndex = 19;
+            this.lb_BrowserTip.Text = "为能更好体验使用效果，建议您使用Internet Explorer 32位浏览器。";
             // 
             // lb_Browser
             // 
@@ -1408,16 +1408,16 @@ namespace ARPCheck
             this.label8.TabIndex = 25;
             this.label8.Text = "请点击此链接下载安装电子印章软件：";
             // 
-            // linkLabel1
+            // link_Download
             // 
-            this.linkLabel1.AutoSize = true;
-            this.linkLabel1.Location = new System.Drawing.Point(299, 222);
-            this.linkLabel1.Name = "linkLabel1";
-            this.linkLabel1.Size = new System.Drawing.Size(101, 12);
-            this.linkLabel1.TabIndex = 26;
-            this.linkLabel1.TabStop = true;
-            this.linkLabel1.Text = "电子印章安装文件";
-            this.linkLabel1.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(this.linkLabel1_LinkClicked);
+            this.link_Download.AutoSize = true;
+            this.link_Download.Location = new System.Drawing.Point(299, 222);
+            this.link_Download.Name = "link_Download";
+            this.link_Download.Size = new System.Drawing.Size(101, 12);
+            this.link_Download.TabIndex = 26;
+            this.link_Download.TabStop = true;
+            this.link_Download.Text = "电子印章安装文件";
+            this.link_Download.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(this.link_Download_LinkClicked);
             // 
             // lb_Tips
             // 
@@ -1539,7 +1539,7 @@ namespace ARPCheck
             this.chkBoxIsStart.Text = "是否开机启动";
             this.chkBoxIsStart.UseVisualStyleBackColor = true;
             this.chkBoxIsStart.Visible = false;
-            this.chkBoxIsStart.CheckedChanged += new System.EventHandler(this.checkBox1_CheckedChanged);
+            this.chkBoxIsStart.CheckedChanged += new System.EventHandler(this.chkBoxIsStart_CheckedChanged);
             // 
             // btnClose
             // 
@@ -1602,14 +1602,14 @@ namespace ARPCheck
             this.Controls.Add(this.lklbGongwen);
             this.Controls.Add(this.link_FAQ);
             this.Controls.Add(this.lb_Tips);
-            this.Controls.Add(this.linkLabel1);
+            this.Controls.Add(this.link_Download);
             this.Controls.Add(this.label8);
             this.Controls.Add(this.lb_BrowserSettings);
             this.Controls.Add(this.lb_FontSetting);
             this.Controls.Add(this.lb_OfficeCtrl);
             this.Controls.Add(this.lb_Browser);
             this.Controls.Add(this.lb_OS);
-            this.Controls.Add(this.label5);
+            this.Controls.Add(this.lb_BrowserTip);
             this.Controls.Add(this.label4);
             this.Controls.Add(this.label7);
             this.Controls.Add(this.label3);
@@ -1625,7 +1625,7 @@ namespace ARPCheck
             this.Name = "CheckForm";
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Text = "ARP环境修复";
-            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.MainWindow_FormClosing);
+            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.CheckForm_FormClosing);
             this.Load += new System.EventHandler(this.CheckForm_Load);
             this.mainNotifyContextMenuStrip.ResumeLayout(false);
             this.ARP.ResumeLayout(false);
@@ -1642,13 +1642,13 @@ namespace ARPCheck
         private System.Windows.Forms.Label label3;
         private System.Windows.Forms.Label label7;
         private System.Windows.Forms.Label label4;
-        private System.Windows.Forms.Label label5;
+        private System.Windows.Forms.Label lb_BrowserTip;
         private System.Windows.Forms.Label lb_Browser;
         private System.Windows.Forms.Label lb_OfficeCtrl;
         private System.Windows.Forms.Label lb_FontSetting;
         private System.Windows.Forms.Label lb_BrowserSettings;
         private System.Windows.Forms.Label label8;
-        private System.Windows.Forms.LinkLabel linkLabel1;
+        private System.Windows.Forms.LinkLabel link_Download;
         private System.Windows.Forms.Label lb_Tips;
         private System.Windows.Forms.LinkLabel link_FAQ;
         private System.Windows.Forms.LinkLabel lklbGongwen;

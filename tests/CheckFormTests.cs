@@ -98,7 +98,7 @@ namespace ARPCheck.Tests
                 {
                     Assert.Equal("firefox", Field<Label>(form, "lb_Browser").Text);
                     Assert.Equal("NO", Field<Panel>(form, "pan_Icon2").Tag);
-                    Assert.Equal("不支持以上浏览器，建议您使用Internet Explorer 32位浏览器。", Field<Label>(form, "label5").Text);
+                    Assert.Equal("不支持以上浏览器，建议您使用Internet Explorer 32位浏览器。", Field<Label>(form, "lb_BrowserTip").Text);
                     Assert.Equal(BrowserAdvice, Field<Label>(form, "lb_Tips").Text);
                 }
 
